@@ -440,7 +440,7 @@ namespace ServerAdminPanel
             {
                 using (HttpClient client = new HttpClient())
                 {
-                    string url = "https://g-254.modapi.io/v1/oauth/emailrequest?api_key=YOUR_MODIO_API_KEY";
+                    string url = settings.ModIoApiUrl + "/oauth/emailrequest?api_key=YOUR_MODIO_API_KEY";
 
                     var content = new FormUrlEncodedContent(new[]
                     {

@@ -29,6 +29,7 @@ namespace ServerAdminPanel
         public List<string> MutatorsList { get; set; } = new List<string>();
         public string? ModsFolderPath {get; set; } = @"C:\Users\Public\mod.io\254\mods";
         public string? SteamServerPath { get; set; } = @"C:\Program Files (x86)\Steam\steamapps\common\sandstorm_server\InsurgencyServer.exe";
+        public string ModIoApiUrl { get; set; } = "https://g-254.modapi.io/v1";
 
         public string settingsPath { get; set; } = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Settings.json");
 
@@ -71,6 +72,9 @@ namespace ServerAdminPanel
                 IncludeMapCycle = loadedSettings.IncludeMapCycle;
                 MutatorsList = loadedSettings.MutatorsList ?? new List<string>();
                 IsDarkTheme = loadedSettings.IsDarkTheme;
+                ModsFolderPath = loadedSettings.ModsFolderPath;
+                SteamServerPath = loadedSettings.SteamServerPath;
+                ModIoApiUrl = loadedSettings.ModIoApiUrl;
             }
         }
 
