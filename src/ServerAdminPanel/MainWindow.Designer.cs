@@ -32,7 +32,7 @@ namespace ServerAdminPanel
         private Label MapName_label;
         private CheckBox MapCycle_CheckBox;
         private CheckBox Mod_CheckBox;
-        private Label AddParametr_label;
+        private Label AddParameter_label;
         private Label MutatorName_label;
         private TextBox AddParameter_TextBox;
         private TextBox Mutator_TextBox;
@@ -44,7 +44,7 @@ namespace ServerAdminPanel
         private Button Theme_Button;
         private GroupBox Log_groupBox;
         private Label Company_label;
-        private Label label1;
+        private Label Version_label;
         private ToolTip SecCode_hint;
         private ToolTip Mutator_hint;
         private Button MutatorList_Button;
@@ -80,7 +80,7 @@ namespace ServerAdminPanel
             Mutator_TextBox = new TextBox();
             MapCycle_CheckBox = new CheckBox();
             Mod_CheckBox = new CheckBox();
-            AddParametr_label = new Label();
+            AddParameter_label = new Label();
             MutatorName_label = new Label();
             BotQuota_label = new Label();
             MaxPlayer_label = new Label();
@@ -101,7 +101,7 @@ namespace ServerAdminPanel
             Log_TextBox = new TextBox();
             Log_groupBox = new GroupBox();
             Company_label = new Label();
-            label1 = new Label();
+            Version_label = new Label();
             SecCode_hint = new ToolTip(components);
             Mutator_hint = new ToolTip(components);
             Auth_GroupBox.SuspendLayout();
@@ -203,7 +203,7 @@ namespace ServerAdminPanel
             ServerConfig_groupBox.Controls.Add(Mutator_TextBox);
             ServerConfig_groupBox.Controls.Add(MapCycle_CheckBox);
             ServerConfig_groupBox.Controls.Add(Mod_CheckBox);
-            ServerConfig_groupBox.Controls.Add(AddParametr_label);
+            ServerConfig_groupBox.Controls.Add(AddParameter_label);
             ServerConfig_groupBox.Controls.Add(MutatorName_label);
             ServerConfig_groupBox.Controls.Add(BotQuota_label);
             ServerConfig_groupBox.Controls.Add(MaxPlayer_label);
@@ -329,14 +329,14 @@ namespace ServerAdminPanel
             Mod_CheckBox.Text = "Mod";
             Mod_CheckBox.UseVisualStyleBackColor = true;
             // 
-            // AddParametr_label
+            // AddParameter_label
             // 
-            AddParametr_label.AutoSize = true;
-            AddParametr_label.Location = new Point(18, 158);
-            AddParametr_label.Name = "AddParametr_label";
-            AddParametr_label.Size = new Size(89, 18);
-            AddParametr_label.TabIndex = 19;
-            AddParametr_label.Text = "Other params:";
+            AddParameter_label.AutoSize = true;
+            AddParameter_label.Location = new Point(18, 158);
+            AddParameter_label.Name = "AddParameter_label";
+            AddParameter_label.Size = new Size(89, 18);
+            AddParameter_label.TabIndex = 19;
+            AddParameter_label.Text = "Other params:";
             // 
             // MutatorName_label
             // 
@@ -526,23 +526,23 @@ namespace ServerAdminPanel
             Company_label.TabIndex = 7;
             Company_label.Text = "©  2026  LanlaLor";
             // 
-            // label1
+            // Version_label
             // 
-            label1.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
-            label1.AutoSize = true;
-            label1.Font = new Font("Times New Roman", 8.25F, FontStyle.Bold, GraphicsUnit.Point, 0);
-            label1.Location = new Point(731, 538);
-            label1.Name = "label1";
-            label1.Size = new Size(36, 13);
-            label1.TabIndex = 8;
-            label1.Text = "v 1.02";
+            Version_label.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
+            Version_label.AutoSize = true;
+            Version_label.Font = new Font("Times New Roman", 8.25F, FontStyle.Bold, GraphicsUnit.Point, 0);
+            Version_label.Location = new Point(731, 538);
+            Version_label.Name = "Version_label";
+            Version_label.Size = new Size(36, 13);
+            Version_label.TabIndex = 8;
+            Version_label.Text = "v 1.02";
             // 
             // MainWindow
             // 
             AutoScaleDimensions = new SizeF(7F, 15F);
             AutoScaleMode = AutoScaleMode.Font;
             ClientSize = new Size(784, 561);
-            Controls.Add(label1);
+            Controls.Add(Version_label);
             Controls.Add(Company_label);
             Controls.Add(Log_groupBox);
             Controls.Add(Theme_Button);

@@ -311,10 +311,10 @@ namespace ServerAdminPanel
 
             while (!string.IsNullOrEmpty(currentDir))
             {
-                string cliffServerPath = Path.Combine(currentDir, "InsurgencyServer.exe");
-                if (File.Exists(cliffServerPath))
+                string localServerPath = Path.Combine(currentDir, "InsurgencyServer.exe");
+                if (File.Exists(localServerPath))
                 {
-                    exePath = cliffServerPath;
+                    exePath = localServerPath;
                     Log_TextBox.AppendText("Starting server from local directory: " + exePath + "\r\n");
                     break;
                 }
