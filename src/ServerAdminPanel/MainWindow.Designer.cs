@@ -409,7 +409,6 @@ namespace ServerAdminPanel
             ScenarioName_TextBox.Name = "ScenarioName_TextBox";
             ScenarioName_TextBox.Size = new Size(250, 21);
             ScenarioName_TextBox.TabIndex = 9;
-            ScenarioName_TextBox.Tag = "Email_TextBox.Tag = \"Email\"";
             // 
             // MapName_TextBox
             // 

@@ -491,7 +491,7 @@ namespace ServerAdminPanel
                 }
             }
             // Формируем команду запуска
-            var parts = new System.Collections.Generic.List<string>();            
+            var parts = new List<string>();            
             string mapAndQuery = "";
 
 
@@ -503,7 +503,7 @@ namespace ServerAdminPanel
             if (!string.IsNullOrEmpty(settings.BotQuota)) mapAndQuery += "?BotQuota=" + settings.BotQuota;
             if (!string.IsNullOrEmpty(settings.Password)) mapAndQuery += "?Password=" + settings.Password;
 
-            // 1. Моды и Security Code
+            // Моды и Security Code
             if (settings.Mod)
             {
                 parts.Add("-Mods");
@@ -521,17 +521,17 @@ namespace ServerAdminPanel
                 }
             }
             else
-                parts.Add(mapAndQuery ?? "");
+                parts.Add(mapAndQuery);
 
 
-            // 3. Network & Ports
+            // Network & Ports
             if (!string.IsNullOrEmpty(settings.ServerPort)) parts.Add("-Port=" + settings.ServerPort);
             if (!string.IsNullOrEmpty(settings.ServerQueryPort)) parts.Add("-QueryPort=" + settings.ServerQueryPort);            
             if (!string.IsNullOrEmpty(settings.Mutator)) parts.Add("-Mutators=" + settings.Mutator);
             if (settings.IncludeMapCycle) parts.Add("-MapCycle");
             if (!string.IsNullOrEmpty(settings.ServerName)) parts.Add("-hostname=\"" + settings.ServerName.Replace("\"", "") + "\"");
 
-            // 5. Other & Logging
+            // Other & Logging
             if (!string.IsNullOrEmpty(settings.AddParameter)) parts.Add(settings.AddParameter);
             parts.Add("-log");
 
